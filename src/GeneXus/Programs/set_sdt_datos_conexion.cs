@@ -5,7 +5,6 @@ using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.Http.Server;
 using GeneXus.Http;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 namespace GeneXus.Programs {
